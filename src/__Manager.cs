@@ -119,7 +119,7 @@ public class 镁团Manager : MonoBehaviour
     /// </summary>
     private void 下单逻辑()
     {
-        if (DataManager.Data.list超市商品.Count <= 0)
+        if (DataManager._Instance.list超市商品.Count <= 0)
         {
             return;
         }
@@ -157,12 +157,12 @@ public class 镁团Manager : MonoBehaviour
         List<Data订单商品> list订单商品 = new List<Data订单商品>();
         for (int i = 0; i < index; i++)
         {
-            if (DataManager.Data.list超市商品.Count > 0)
+            if (DataManager._Instance.list超市商品.Count > 0)
             {
-                int rIndex = Random.Range(0, DataManager.Data.list超市商品.Count);
-                string 商品 = DataManager.Data.list超市商品[rIndex].商品;
-                double 售价 = double.Parse(DataManager.Data.list超市商品[rIndex].售价);
-                double 进价 = double.Parse(DataManager.Data.list超市商品[rIndex].进价);
+                int rIndex = Random.Range(0, DataManager._Instance.list超市商品.Count);
+                string 商品 = DataManager._Instance.list超市商品[rIndex].商品;
+                double 售价 = double.Parse(DataManager._Instance.list超市商品[rIndex].售价);
+                double 进价 = double.Parse(DataManager._Instance.list超市商品[rIndex].进价);
 
                 Data订单商品 data订单商品 = new Data订单商品(商品, 1);
                 list订单商品.Add(data订单商品);
@@ -216,7 +216,7 @@ public class 镁团Manager : MonoBehaviour
                             temp订单商品.transform.Find("数量").GetComponent<Text>().text = "" + 1;
                         }
 
-                        AudioManager.Audio.镁团来单音乐();
+                        AudioManager._Instance.镁团外卖来新订单啦();
                     }
                 }
             }
@@ -250,7 +250,7 @@ public class 镁团Manager : MonoBehaviour
                 text镁团利润.text = "" + 镁团利润;
 
                 Destroy(temp新订单);
-                AudioManager.Audio.外卖来单音乐播放结束();
+                AudioManager._Instance.背景音乐();
             }
             yield return new WaitForSeconds(1);
         }
@@ -266,7 +266,7 @@ public class 镁团Manager : MonoBehaviour
         text镁团利润.text = "" + 镁团利润;
 
         Destroy(temp新订单);
-        AudioManager.Audio.外卖来单音乐播放结束();
+        AudioManager._Instance.背景音乐();
     }
 
     /// <summary>

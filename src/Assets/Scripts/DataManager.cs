@@ -28,6 +28,12 @@ public class DataManager : MonoBehaviour
     #region 所有商品数据集合
     public List<DataGoods> list所有商品数据 = new List<DataGoods>();    //所有商品Data列表，里面记录了所有货物的Data
     #endregion
+    #region 超市商品数据
+    public List<Data所有商品> list所有商品 = new List<Data所有商品>();    //超市可上架的所有商品
+    public List<Data所有商品> list烟草商品 = new List<Data所有商品>();
+    public List<Data所有商品> list常规商品 = new List<Data所有商品>();
+    public List<Data超市商品> list超市商品 = new List<Data超市商品>();    //超市货架上的商品
+    #endregion
     #region 所有商品分类信息
     public List<string> listGoods大分类 = new List<string>();   //商品的大分类
     public List<List<string>> listGoods小分类总 = new List<List<string>>();    //商品的小分类，每个商品大分类下面有子分类列表
@@ -64,6 +70,17 @@ public class DataManager : MonoBehaviour
 
         //读取本地存储的“所有商品”数据
         所有商品数据读取();
+
+        //按“所有商品”数据生成超市用的商品列表
+        for (int i = 0; i < list所有商品数据.Count; i++)
+        {
+            DataGoods goods = list所有商品数据[i];
+            string 大分类 = listGoods小分类总.Find(list => list.Contains(goods.分类))[0];
+            Data所有商品 data = new Data所有商品(goods.Goods, goods.进价 + "", goods.建议售价 + "", false, 大分类);
+            list所有商品.Add(data);
+            if (大分类 == "烟草") list烟草商品.Add(data);
+            else list常规商品.Add(data);
+        }
 
         #endregion
 

@@ -280,7 +280,7 @@ public class GameManager : MonoBehaviour
         }
     }
 
-    void 下单总逻辑()
+    public void 下单总逻辑()
     {
         List<Data外卖订单商品详情> list烟草购物车 = new List<Data外卖订单商品详情>();
 

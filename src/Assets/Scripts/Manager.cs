@@ -95,6 +95,7 @@ public class 饿么Manager : MonoBehaviour
             进店逻辑();
 
             yield return new WaitForSeconds(1);
+            饿么活动存储();
         }
     }
 
@@ -118,7 +119,7 @@ public class 饿么Manager : MonoBehaviour
     //下单逻辑
     void 下单逻辑()
     {
-        if (DataManager.Data.list超市商品.Count <= 0) return;
+        if (DataManager._Instance.list超市商品.Count <= 0) return;
         if (UnityEngine.Random.Range(1, 101) <= 预估下单率)
         {
             下单人数++;
@@ -145,12 +146,12 @@ public class 饿么Manager : MonoBehaviour
         for (int i = 0; i < tempNum; i++)
         {
             //从商品表随机拿1件出来
-            if (DataManager.Data.list超市商品.Count <= 0) continue;
+            if (DataManager._Instance.list超市商品.Count <= 0) continue;
  
-            int tempRan = UnityEngine.Random.Range(0, DataManager.Data.list超市商品.Count);
-            String TempName = DataManager.Data.list超市商品[tempRan].商品;
-            double tempPrice = double.Parse(DataManager.Data.list超市商品[tempRan].售价);
-            double tempIn = double.Parse(DataManager.Data.list超市商品[tempRan].进价);
+            int tempRan = UnityEngine.Random.Range(0, DataManager._Instance.list超市商品.Count);
+            String TempName = DataManager._Instance.list超市商品[tempRan].商品;
+            double tempPrice = double.Parse(DataManager._Instance.list超市商品[tempRan].售价);
+            double tempIn = double.Parse(DataManager._Instance.list超市商品[tempRan].进价);
             Data订单商品 tempData = new Data订单商品(TempName, 1);
             templist.Add(tempData);
             总收入 = 总收入 + tempPrice;
@@ -199,7 +200,7 @@ public class 饿么Manager : MonoBehaviour
                             temp.transform.Find("数量").GetComponent<Text>().text =  1 + "";
                         }
 
-                        AudioManager.Audio.饿么来单音乐();
+                        AudioManager._Instance.镁团外卖来新订单啦();
                     }
                 }
             }
@@ -229,7 +230,7 @@ public class 饿么Manager : MonoBehaviour
                 text镁团利润.text = 镁团利润 + "";
 
                 Destroy(temp新订单);
-                AudioManager.Audio.外卖来单音乐播放结束();
+                AudioManager._Instance.背景音乐();
             }
             yield return new WaitForSeconds(1f);
         }
@@ -246,7 +247,7 @@ public class 饿么Manager : MonoBehaviour
         镁团利润 = 镁团利润 + tempPrice;
         text镁团利润.text = 镁团利润 + "";
         Destroy(temp新订单);
-        AudioManager.Audio.外卖来单音乐播放结束();
+        AudioManager._Instance.背景音乐();
     }
     #region 活动
     void 饿么活动读取()
@@ -269,6 +270,10 @@ public class 饿么Manager : MonoBehaviour
             panel竞价推广.text午高峰.text = Math.Round(list饿么活动[0].午高峰, 1) + "";
             panel竞价推广.text晚高峰.text = Math.Round(list饿么活动[0].晚高峰, 1) + "";
             panel竞价推广.text夜高峰.text = Math.Round(list饿么活动[0].夜高峰, 1) + "";
+            panel竞价推广.平常价 = list饿么活动[0].平常价;
+            panel竞价推广.午高峰 = list饿么活动[0].午高峰;
+            panel竞价推广.晚高峰 = list饿么活动[0].晚高峰;
+            panel竞价推广.夜高峰 = list饿么活动[0].夜高峰;
 
             text商家券.text = list饿么活动[0].商家券 + "";
             text立减配送.text = list饿么活动[0].立减配送 + "";

@@ -33,6 +33,9 @@ public class TimeManager : MonoBehaviour
     }
     void Start()
     {
+        year = int.Parse(textYear.text);
+        mouth = int.Parse(textMouth.text);
+        day = int.Parse(textDay.text);
         StartCoroutine(游戏时间显示());
         StartCoroutine(判断高峰期());
     }

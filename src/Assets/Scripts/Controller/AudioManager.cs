@@ -7,6 +7,7 @@ public class AudioManager : MonoBehaviour
     public AudioSource audioGame背景音乐;
     public AudioSource audio按键音;
     public AudioSource audio镁团外卖;
+    public AudioSource audio升级音乐;
     public AudioClip clip背景音乐;
     public AudioClip clip镁团经典_新订单;
 

@@ -73,15 +73,15 @@ public class 超市Panel : MonoBehaviour
 
     private void OnButton下架(int index)
     {
-        for (int i = 0; i < DataManager.Data.list所有商品.Count; i++)
+        for (int i = 0; i < DataManager._Instance.list所有商品.Count; i++)
         {
-            if (DataManager.Data.list所有商品[i].商品 == DataManager.Data.list超市商品[index].商品)
+            if (DataManager._Instance.list所有商品[i].商品 == DataManager._Instance.list超市商品[index].商品)
             {
-                DataManager.Data.list所有商品[i].是否上架 = false;
+                DataManager._Instance.list所有商品[i].是否上架 = false;
                 break;
             }
         }
-        DataManager.Data.list超市商品.RemoveAt(index);
+        DataManager._Instance.list超市商品.RemoveAt(index);
 
         Init超市商品界面();
         刷新超市商品界面();
@@ -104,26 +104,26 @@ public class 超市Panel : MonoBehaviour
 
     public void 刷新超市商品界面()
     {
-        for (int i = 0; i < DataManager.Data.list超市商品.Count; i++)
+        for (int i = 0; i < DataManager._Instance.list超市商品.Count; i++)
         {
-            list超市商品Item[i].transform.Find("商品").GetComponent<Text>().text = DataManager.Data.list超市商品[i].商品;
-            list超市商品Item[i].transform.Find("库存").GetComponent<Text>().text = DataManager.Data.list超市商品[i].库存 + "";
-            list超市商品Item[i].transform.Find("售价").GetComponent<Text>().text = DataManager.Data.list超市商品[i].售价;
-            list超市商品Item[i].transform.Find("销量").GetComponent<Text>().text = DataManager.Data.list超市商品[i].销量 + "";
-            list超市商品Item[i].transform.Find("利润").GetComponent<Text>().text = DataManager.Data.list超市商品[i].利润 + "";
+            list超市商品Item[i].transform.Find("商品").GetComponent<Text>().text = DataManager._Instance.list超市商品[i].商品;
+            list超市商品Item[i].transform.Find("库存").GetComponent<Text>().text = DataManager._Instance.list超市商品[i].库存 + "";
+            list超市商品Item[i].transform.Find("售价").GetComponent<Text>().text = DataManager._Instance.list超市商品[i].售价;
+            list超市商品Item[i].transform.Find("销量").GetComponent<Text>().text = DataManager._Instance.list超市商品[i].销量 + "";
+            list超市商品Item[i].transform.Find("利润").GetComponent<Text>().text = DataManager._Instance.list超市商品[i].利润 + "";
             list超市商品Item[i].transform.Find("下架").gameObject.SetActive(true);
         }
     }
 
     public void 上架商品回调()
     {
-        int i = DataManager.Data.list超市商品.Count - 1;
+        int i = DataManager._Instance.list超市商品.Count - 1;
 
-        list超市商品Item[i].transform.Find("商品").GetComponent<Text>().text = DataManager.Data.list超市商品[i].商品;
-        list超市商品Item[i].transform.Find("库存").GetComponent<Text>().text = DataManager.Data.list超市商品[i].库存 + "";
-        list超市商品Item[i].transform.Find("售价").GetComponent<Text>().text = DataManager.Data.list超市商品[i].售价;
-        list超市商品Item[i].transform.Find("销量").GetComponent<Text>().text = DataManager.Data.list超市商品[i].销量 + "";
-        list超市商品Item[i].transform.Find("利润").GetComponent<Text>().text = DataManager.Data.list超市商品[i].利润 + "";
+        list超市商品Item[i].transform.Find("商品").GetComponent<Text>().text = DataManager._Instance.list超市商品[i].商品;
+        list超市商品Item[i].transform.Find("库存").GetComponent<Text>().text = DataManager._Instance.list超市商品[i].库存 + "";
+        list超市商品Item[i].transform.Find("售价").GetComponent<Text>().text = DataManager._Instance.list超市商品[i].售价;
+        list超市商品Item[i].transform.Find("销量").GetComponent<Text>().text = DataManager._Instance.list超市商品[i].销量 + "";
+        list超市商品Item[i].transform.Find("利润").GetComponent<Text>().text = DataManager._Instance.list超市商品[i].利润 + "";
         list超市商品Item[i].transform.Find("下架").gameObject.SetActive(true);
     }
 
@@ -141,7 +141,7 @@ public class 超市Panel : MonoBehaviour
         if (tempName == "销量升序")
         {
             销量从大到小();
-            DataManager.Data.list超市商品.Reverse();
+            DataManager._Instance.list超市商品.Reverse();
         }
 
         if (tempName == "利润降序")
@@ -151,7 +151,7 @@ public class 超市Panel : MonoBehaviour
         if (tempName == "利润升序")
         {
             利润从大到小();
-            DataManager.Data.list超市商品.Reverse();
+            DataManager._Instance.list超市商品.Reverse();
         }
 
         Init超市商品界面();
@@ -167,41 +167,41 @@ public class 超市Panel : MonoBehaviour
 
     private void 利润从大到小()
     {
-        for (int i = 0; i < DataManager.Data.list超市商品.Count; i++)
+        for (int i = 0; i < DataManager._Instance.list超市商品.Count; i++)
         {
             int max = i;
 
-            for (int j = i; j < DataManager.Data.list超市商品.Count; j++)
+            for (int j = i; j < DataManager._Instance.list超市商品.Count; j++)
             {
-                if (DataManager.Data.list超市商品[j].利润 > DataManager.Data.list超市商品[max].利润)
+                if (DataManager._Instance.list超市商品[j].利润 > DataManager._Instance.list超市商品[max].利润)
                 {
                     max = j;
                 }
             }
 
-            Data超市商品 tempData = DataManager.Data.list超市商品[max];
-            DataManager.Data.list超市商品[max] = DataManager.Data.list超市商品[i];
-            DataManager.Data.list超市商品[i] = tempData;
+            Data超市商品 tempData = DataManager._Instance.list超市商品[max];
+            DataManager._Instance.list超市商品[max] = DataManager._Instance.list超市商品[i];
+            DataManager._Instance.list超市商品[i] = tempData;
         }
     }
 
     private void 销量从大到小()
     {
-        for (int i = 0; i < DataManager.Data.list超市商品.Count; i++)
+        for (int i = 0; i < DataManager._Instance.list超市商品.Count; i++)
         {
             int max = i;
 
-            for (int j = i; j < DataManager.Data.list超市商品.Count; j++)
+            for (int j = i; j < DataManager._Instance.list超市商品.Count; j++)
             {
-                if (DataManager.Data.list超市商品[j].销量 > DataManager.Data.list超市商品[max].销量)
+                if (DataManager._Instance.list超市商品[j].销量 > DataManager._Instance.list超市商品[max].销量)
                 {
                     max = j;
                 }
             }
 
-            Data超市商品 tempData = DataManager.Data.list超市商品[max];
-            DataManager.Data.list超市商品[max] = DataManager.Data.list超市商品[i];
-            DataManager.Data.list超市商品[i] = tempData;
+            Data超市商品 tempData = DataManager._Instance.list超市商品[max];
+            DataManager._Instance.list超市商品[max] = DataManager._Instance.list超市商品[i];
+            DataManager._Instance.list超市商品[i] = tempData;
         }
     }
 }

@@ -201,6 +201,7 @@ public class 升级Panel : MonoBehaviour
         if (总资金 >= 升级所需资金)
         {
             现金解锁逻辑();
+            等级存储();
 
             总资金 -= 升级所需资金;
 
@@ -208,7 +209,7 @@ public class 升级Panel : MonoBehaviour
 
             升级Panel显示();
 
-            AudioManager.Audio.audio升级音乐.Play();
+            AudioManager._Instance.audio升级音乐.Play();
         }
 
     }

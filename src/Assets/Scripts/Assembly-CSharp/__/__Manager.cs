@@ -57,8 +57,8 @@ public class 超市Manager : MonoBehaviour
 
             for (int i = 0; i < 进店顾客数; i++)
             {
-                购买商品逻辑(DataManager.Data.list烟草商品);
-                购买商品逻辑(DataManager.Data.list常规商品);
+                购买商品逻辑(DataManager._Instance.list烟草商品);
+                购买商品逻辑(DataManager._Instance.list常规商品);
             }
 
             yield return new WaitForSeconds(1);
@@ -72,9 +72,9 @@ public class 超市Manager : MonoBehaviour
         string 商品 = listTemp[index].商品;
         double 进价 = double.Parse(listTemp[index].进价);
 
-        for (int j = 0; j < DataManager.Data.list超市商品.Count; j++)
+        for (int j = 0; j < DataManager._Instance.list超市商品.Count; j++)
         {
-            if(DataManager.Data.list超市商品[j].商品 == 商品)
+            if(DataManager._Instance.list超市商品[j].商品 == 商品)
             {
                 int 库存 = int.Parse(panel超市.list超市商品Item[j].transform.Find("库存").GetComponent<Text>().text);
                 int 销量 = int.Parse(panel超市.list超市商品Item[j].transform.Find("销量").GetComponent<Text>().text);
@@ -99,9 +99,9 @@ public class 超市Manager : MonoBehaviour
                     panel超市.list超市商品Item[j].transform.Find("库存").GetComponent<Text>().text = "" + 库存;
                     panel超市.list超市商品Item[j].transform.Find("销量").GetComponent<Text>().text = "" + 销量;
                     panel超市.list超市商品Item[j].transform.Find("利润").GetComponent<Text>().text = "" + System.Math.Round(利润2,2);
-                    DataManager.Data.list超市商品[j].库存 = 库存;
-                    DataManager.Data.list超市商品[j].销量 = 销量;
-                    DataManager.Data.list超市商品[j].利润 = 利润2;
+                    DataManager._Instance.list超市商品[j].库存 = 库存;
+                    DataManager._Instance.list超市商品[j].销量 = 销量;
+                    DataManager._Instance.list超市商品[j].利润 = 利润2;
                     return;
                 }
             }

@@ -27,12 +27,12 @@ public class 商品界面Panel : MonoBehaviour
     //初始化商品分类
     void Init商品分类()
     {
-        for (int i = 0; i < DataManager.Data.list大分类.Count; i++)
+        for (int i = 0; i < DataManager._Instance.listGoods大分类.Count; i++)
         {
             GameObject temp = Instantiate(item商品分类,layout商品分类);
-            temp.name = DataManager.Data.list大分类[i];
-            temp.transform.Find("TextNormal").GetComponent<Text>().text = DataManager.Data.list大分类[i];
-            temp.transform.Find("TextSelect").GetComponent<Text>().text = DataManager.Data.list大分类[i];
+            temp.name = DataManager._Instance.listGoods大分类[i];
+            temp.transform.Find("TextNormal").GetComponent<Text>().text = DataManager._Instance.listGoods大分类[i];
+            temp.transform.Find("TextSelect").GetComponent<Text>().text = DataManager._Instance.listGoods大分类[i];
             //添加监听
             temp.GetComponent<Toggle>().onValueChanged.AddListener((bool boo) => {
                 OnToggle分类(boo, temp.name);
@@ -46,7 +46,7 @@ public class 商品界面Panel : MonoBehaviour
     //初始化所有商品Item
     void Init所有商品Item()
     {
-        for (int i = 0; i < 10; i++)
+        for (int i = 0; i < DataManager._Instance.list所有商品.Count; i++)
         {
             GameObject temp = Instantiate(item商品,layout商品);
             temp.transform.Find("上架").GetComponent<Button>().onClick.AddListener(() => {
@@ -68,11 +68,11 @@ public class 商品界面Panel : MonoBehaviour
             }
 
             List<Data所有商品> list = new List<Data所有商品>();
-            for (int i = 0; i < DataManager.Data.list所有商品.Count; i++)
+            for (int i = 0; i < DataManager._Instance.list所有商品.Count; i++)
             {
-                if(tempName == DataManager.Data.list所有商品[i].分类)
+                if(tempName == DataManager._Instance.list所有商品[i].分类)
                 {
-                    list.Add(DataManager.Data.list所有商品[i]);
+                    list.Add(DataManager._Instance.list所有商品[i]);
                 }
             }
             if(list.Count == 0) return;
@@ -91,7 +91,7 @@ public class 商品界面Panel : MonoBehaviour
                 }
             }
             规模 = int.Parse(text规模.text);
-            if(DataManager.Data.list超市商品.Count >= 规模)
+            if(DataManager._Instance.list超市商品.Count >= 规模)
             {
                 for (int i = 0; i < list.Count; i++)
                 {
@@ -105,23 +105,23 @@ public class 商品界面Panel : MonoBehaviour
     //上架相应商品
     void OnButton上架(GameObject temp)
     {
-        if(DataManager.Data.list超市商品.Count >= 规模)
+        if(DataManager._Instance.list超市商品.Count >= 规模)
         {   
             Debug.Log("上架商品数量超出规模了");
             return;
         }
 
         temp.transform.Find("上架").gameObject.SetActive(false);
-        for (int i = 0; i < DataManager.Data.list所有商品.Count; i++)
+        for (int i = 0; i < DataManager._Instance.list所有商品.Count; i++)
         {
-            if(DataManager.Data.list所有商品[i].商品 == temp.name)
+            if(DataManager._Instance.list所有商品[i].商品 == temp.name)
             {
-                DataManager.Data.list所有商品[i].是否上架 = true;
-                string 商品 = DataManager.Data.list所有商品[i].商品;
-                string 进价 = DataManager.Data.list所有商品[i].进价;
-                string 售价 = DataManager.Data.list所有商品[i].售价;
+                DataManager._Instance.list所有商品[i].是否上架 = true;
+                string 商品 = DataManager._Instance.list所有商品[i].商品;
+                string 进价 = DataManager._Instance.list所有商品[i].进价;
+                string 售价 = DataManager._Instance.list所有商品[i].售价;
                 Data超市商品 temp2 = new Data超市商品(商品, 进价, 售价, 0, 0, 0);
-                DataManager.Data.list超市商品.Add(temp2);
+                DataManager._Instance.list超市商品.Add(temp2);
                 panel超市.上架商品回调();
             }
         }

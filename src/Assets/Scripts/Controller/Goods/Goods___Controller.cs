@@ -27,7 +27,6 @@ public class Goods进货_Controller : MonoBehaviour
     private void Awake()
     {
         Init控件();
-        当前资金 = double.Parse(text资金.text);
     }
 
     private void Update()
@@ -45,6 +44,7 @@ public class Goods进货_Controller : MonoBehaviour
 
     public void InitData(string name)
     {
+        当前资金 = double.Parse(text资金.text);
         for (int i = 0; i < DataManager._Instance.list所有商品数据.Count; i++)
         {
             if (DataManager._Instance.list所有商品数据[i].Goods == name)
