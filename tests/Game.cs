@@ -77,6 +77,16 @@ public abstract class Game : IDisposable
         foreach (string g in goods) Do($"click {超市}/商品界面Panel/商品/{g}/上架");
     }
 
+    // 进货并上架怡宝，开始，加速，等到来单
+    protected void 等镁团来单(int 数量 = 30)
+    {
+        进货("水乳饮品", "矿泉水", "怡宝矿泉水", 数量);
+        上架镁团("怡宝矿泉水");
+        Do($"click {控制}/Begin");
+        Fast();
+        WaitUntil(() => Obj(订单 + "/新订单").activeSelf);
+    }
+
     protected static DataGoods 商品(string name) => Data.list所有商品数据.First(g => g.Goods == name);
     protected static DataGoods镁团 镁团Goods(string name) => Data.list镁团商品数据.First(g => g.Goods == name);
 }

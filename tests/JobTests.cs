@@ -88,16 +88,6 @@ public class JobTests : Game
         Assert.True(Obj(item + "/上架").activeSelf);
     }
 
-    // 上架怡宝，开足出价，加速等到来单
-    protected void 等镁团来单(int 数量 = 30)
-    {
-        进货("水乳饮品", "矿泉水", "怡宝矿泉水", 数量);
-        上架镁团("怡宝矿泉水");
-        Do($"click {控制}/Begin");
-        Fast();
-        WaitUntil(() => Obj(订单 + "/新订单").activeSelf);
-    }
-
     [Fact]
     public void 镁团顾客_曝光进店下单_订单来自上架商品且按规则算利润()
     {
