@@ -148,17 +148,16 @@ public class RuleTests : Game
     [Fact]
     public void 超市补货不超过仓库_库存够两件才卖()
     {
+        Save("/超市等级.txt", "[{\"超市\":1,\"装修\":1,\"规模\":5,\"仓库\":1,\"营销\":0,\"补货\":1}]");
+        Restart();
         上架超市("烟草", "红旗渠新", "哈德门黄");
         上架超市("水乳饮品", "怡宝矿泉水", "康师傅矿泉水", "冰露矿泉水");
         Do($"click {控制}/Begin");
         Fast();
-        Do("wait 0.06");
-        for (int i = 0; i < 200; i++)
-        {
-            Do("wait 0.02");
-            for (int k = 1; k <= 5; k++) Assert.InRange(Num(货架 + $"/超市商品(Clone)#{k}/库存"), 1, 2);
-        }
-        Assert.True(超市Manager.单例.总销量 > 0);
+        Do("wait 10");
+        for (int k = 1; k <= 5; k++) Assert.Equal("1", Text(货架 + $"/超市商品(Clone)#{k}/库存"));
+        Assert.True(超市Manager.单例.总客流 > 400);
+        Assert.Equal(0, 超市Manager.单例.总销量);
     }
 
     [Fact]
