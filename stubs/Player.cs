@@ -46,9 +46,7 @@ namespace UnityEngine
         public static GameObject Prefab(GameObject go)
         {
             roots.Remove(go);
-            go.transform.SetParent(null);
             foreach (var o in go.Tree()) o.isPrefab = true;
-            behaviours.RemoveAll(mb => mb.gameObject.isPrefab);
             return go;
         }
 

@@ -216,7 +216,6 @@ namespace UnityEngine
         internal readonly MonoBehaviour owner;
         internal readonly IEnumerator routine;
         internal double resumeAt;
-        internal Coroutine waitFor;
         internal bool done;
 
         internal Coroutine(MonoBehaviour owner, IEnumerator routine) { this.owner = owner; this.routine = routine; }
@@ -225,11 +224,10 @@ namespace UnityEngine
         internal void Step()
         {
             if (!routine.MoveNext()) { done = true; return; }
-            waitFor = routine.Current as Coroutine;
             resumeAt = routine.Current is WaitForSeconds w ? Time.time + w.seconds : Time.time;
         }
 
-        internal bool Ready => (waitFor is null || waitFor.done) && Time.time >= resumeAt - 1e-6;
+        internal bool Ready => Time.time >= resumeAt - 1e-6;
     }
 
     public static class Time
@@ -308,7 +306,11 @@ namespace UnityEngine
         public static bool HasKey(string key) => Prefs().ContainsKey(key);
         public static int GetInt(string key) => Prefs().TryGetValue(key, out int v) ? v : 0;
         public static void SetInt(string key, int value) => Prefs()[key] = value;
-        public static void Save() => File.WriteAllText(file ?? Path.Combine(Application.persistentDataPath, "PlayerPrefs.json"), Newtonsoft.Json.JsonConvert.SerializeObject(Prefs()));
+        public static void Save()
+        {
+            string json = Newtonsoft.Json.JsonConvert.SerializeObject(Prefs());
+            File.WriteAllText(file, json);
+        }
     }
 
     public static class Debug
