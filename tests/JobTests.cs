@@ -33,8 +33,10 @@ public class JobTests : Game
         Do("wait 36");
         Assert.Equal(("10", "午高峰"), (Text("Canvas/时间/Hour"), Text("Canvas/时间/高峰")));
         WaitUntil(() => Text("Canvas/时间/Year") == "2022", 60);
-        Do("wait 0.1");
-        Assert.Equal(("01", "01"), (Text("Canvas/时间/Day"), Text("Canvas/时间/Mouth")));
+        Assert.Equal(("01", "01", "00", "00"), (Text("Canvas/时间/Day"), Text("Canvas/时间/Mouth"), Text("Canvas/时间/Hour"), Text("Canvas/时间/Minute")));
+        Do("wait 0.02");
+        Restart();
+        Assert.Equal(("2022", "01", "01"), (Text("Canvas/时间/Year"), Text("Canvas/时间/Mouth"), Text("Canvas/时间/Day")));
     }
 
     [Fact]
@@ -65,6 +67,16 @@ public class JobTests : Game
         Assert.Equal(20, 镁团Goods("怡宝矿泉水").库存);
         Assert.Equal("库存:20", Text(Goods + "/商品/Layout/怡宝矿泉水/库存"));
         Assert.False(Obj(Goods + "/Goods进货").activeSelf);
+        // 进货界面开着时送完一单：利润和捡走的库存都留着
+        Do($"click {控制}/Begin");
+        Fast();
+        WaitUntil(() => Obj(订单 + "/新订单").activeSelf);
+        Data外卖订单 order = Data.list镁团外卖新订单Data[0];
+        Do($"click {Goods}/商品/Layout/怡宝矿泉水", $"click {进货Panel}/加1", $"click {订单}/新订单/接单");
+        WaitUntil(() => Text(订单 + "/订单状态") == "订单已完成");
+        Do($"click {进货Panel}/确认");
+        Assert.Equal(980 + order.本单利润 - 1, 资金, 2);
+        Assert.Equal(21 - order.list商品详情.Count, 商品("怡宝矿泉水").库存);
     }
 
     [Fact]
@@ -129,15 +141,19 @@ public class JobTests : Game
     [Fact]
     public void 镁团数据_统计显示_每4320秒清零并付30()
     {
-        Do($"click {控制}/镁团", $"click {镁团}/数据", $"click {控制}/Begin");
+        进货("水乳饮品", "矿泉水", "怡宝矿泉水", 50);
+        上架镁团("怡宝矿泉水");
+        Do($"click {镁团}/数据", $"click {控制}/Begin");
         Fast();
         Do("wait 40");
         Assert.Equal(((int)GM.曝光人数_总).ToString(), Text(镁团 + "/数据/数据Panel/曝光人数"));
         Assert.True(Num(镁团 + "/数据/数据Panel/曝光人数") > 100);
-        Assert.Equal(1000, 资金);
+        Assert.True(Num(镁团 + "/数据/数据Panel/付款人数") > 0);
+        Assert.Equal(950, 资金);
         Do("wait 46.4");
-        Assert.Equal(970, 资金);
+        Assert.Equal(920, 资金);
         Assert.True(GM.曝光人数_总 < 2);
+        Assert.Equal("0", Text(镁团 + "/数据/数据Panel/付款人数"));
     }
 
     [Fact]
@@ -297,7 +313,9 @@ public class JobTests : Game
     {
         int count = Data.list所有商品数据.Count;
         Do("key W");
-        Assert.Equal(2 * count, Data.list所有商品数据.Count);
+        Assert.Equal(count, Data.list所有商品数据.Count);
+        进货("水乳饮品", "矿泉水", "怡宝矿泉水", 10);
+        Assert.Equal((990, 10), (资金, 商品("怡宝矿泉水").库存));
         Do("key B");
         Assert.Equal(50, Time.timeScale);
     }

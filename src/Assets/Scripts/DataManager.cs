@@ -111,6 +111,7 @@ public class DataManager : MonoBehaviour
     {
         if (Input.GetKeyDown(KeyCode.W))
         {
+            list所有商品数据.Clear();
             导入数据();
         }
     }

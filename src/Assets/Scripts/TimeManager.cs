@@ -100,6 +100,7 @@ public class TimeManager : MonoBehaviour
         {
             minute = 0;
             hour++;
+            textMinute.text = "00";
         }
         if (hour <= 9)
         {
@@ -116,6 +117,7 @@ public class TimeManager : MonoBehaviour
         {
             hour = 0;
             day++;
+            textHour.text = "00";
         }
         if (day <= 9)
         {
@@ -132,6 +134,7 @@ public class TimeManager : MonoBehaviour
         {
             day = 1;
             mouth++;
+            textDay.text = "01";
         }
         if (mouth <= 9)
         {
@@ -148,6 +151,7 @@ public class TimeManager : MonoBehaviour
         {
             mouth = 1;
             year++;
+            textMouth.text = "01";
             textYear.text = "" + year;
         }
     }

@@ -33,6 +33,7 @@ public class 镁团数据_Controller : MonoBehaviour
                 GameManager._Instance.曝光人数_总 = 0;
                 GameManager._Instance.进店人数_总 = 0;
                 GameManager._Instance.下单人数_总 = 0;
+                GameManager._Instance.付款人数_总 = 0;
                 GameManager._Instance.今日镁团订单总利润 = 0;
                 GameManager._Instance.今日镁团订单总金额 = 0;
                 GameManager._Instance.镁团总订单 = 0;

@@ -31,6 +31,7 @@ public class Goods进货_Controller : MonoBehaviour
 
     private void Update()
     {
+        当前资金 = double.Parse(text资金.text);
         if (当前资金 > 需资金)
         {
             确认.gameObject.SetActive(true);
@@ -44,7 +45,6 @@ public class Goods进货_Controller : MonoBehaviour
 
     public void InitData(string name)
     {
-        当前资金 = double.Parse(text资金.text);
         for (int i = 0; i < DataManager._Instance.list所有商品数据.Count; i++)
         {
             if (DataManager._Instance.list所有商品数据[i].Goods == name)
@@ -94,13 +94,14 @@ public class Goods进货_Controller : MonoBehaviour
 
     private void OnButton确认()
     {
+        当前资金 = double.Parse(text资金.text);
         if (当前资金 >= 需资金)
         {
             for (int i = 0; i < DataManager._Instance.list所有商品数据.Count; i++)
             {
                 if (DataManager._Instance.list所有商品数据[i].Goods == textGoods.text)
                 {
-                    DataManager._Instance.list所有商品数据[i].库存 = 总库存;
+                    DataManager._Instance.list所有商品数据[i].库存 += 数量;
                 }
             }
 
