@@ -287,6 +287,10 @@ public class 镁团Manager : MonoBehaviour
             panel竞价推广.text午高峰.text = "" + System.Math.Round(list镁团活动[0].午高峰, 1);
             panel竞价推广.text晚高峰.text = "" + System.Math.Round(list镁团活动[0].晚高峰, 1);
             panel竞价推广.text夜高峰.text = "" + System.Math.Round(list镁团活动[0].夜高峰, 1);
+            panel竞价推广.平常价 = list镁团活动[0].平常价;
+            panel竞价推广.午高峰 = list镁团活动[0].午高峰;
+            panel竞价推广.晚高峰 = list镁团活动[0].晚高峰;
+            panel竞价推广.夜高峰 = list镁团活动[0].夜高峰;
 
             text商家券.text = "" + list镁团活动[0].商家券;
             text立减配送.text = "" + list镁团活动[0].立减配送;

@@ -46,7 +46,7 @@ public class 竞价推广Panel : MonoBehaviour
                 float 商家出价 = Random.Range(0.5f, 1f);
                 text商圈出价.text = "" + System.Math.Round(商家出价, 1);
 
-                if (平常价 >= 商家出价)
+                if (平常价 >= System.Math.Round(商家出价, 1))
                 {
                     镁团Manager.单例.预估曝光率 = 2; 
                 }
@@ -61,7 +61,7 @@ public class 竞价推广Panel : MonoBehaviour
                 float 商家出价 = Random.Range(2f, 3f);
                 text商圈出价.text = "" + System.Math.Round(商家出价, 1);
 
-                if (午高峰 >= 商家出价)
+                if (午高峰 >= System.Math.Round(商家出价, 1))
                 {
                     镁团Manager.单例.预估曝光率 = 4;
                 }
@@ -76,7 +76,7 @@ public class 竞价推广Panel : MonoBehaviour
                 float 商家出价 = Random.Range(2f, 3f);
                 text商圈出价.text = "" + System.Math.Round(商家出价, 1);
 
-                if (晚高峰 >= 商家出价)
+                if (晚高峰 >= System.Math.Round(商家出价, 1))
                 {
                     镁团Manager.单例.预估曝光率 = 4;
                 }
@@ -91,7 +91,7 @@ public class 竞价推广Panel : MonoBehaviour
                 float 商家出价 = Random.Range(2f, 3f);
                 text商圈出价.text = "" + System.Math.Round(商家出价, 1);
 
-                if (夜高峰 >= 商家出价)
+                if (夜高峰 >= System.Math.Round(商家出价, 1))
                 {
                     镁团Manager.单例.预估曝光率 = 4;
                 }
@@ -111,11 +111,11 @@ public class 竞价推广Panel : MonoBehaviour
             平常价 = float.Parse(text平常价.text);
             if (selfName == "加")
             {
-                平常价 += 0.1f;
+                平常价 = System.Math.Round(平常价 + 0.1, 1);
             }
             if (selfName == "减")
             {
-                平常价 -= 0.1f;
+                平常价 = System.Math.Round(平常价 - 0.1, 1);
             }
             if (平常价 < 0)
             {
@@ -132,11 +132,11 @@ public class 竞价推广Panel : MonoBehaviour
             午高峰 = float.Parse(text午高峰.text);
             if (selfName == "加")
             {
-                午高峰 += 0.1f;
+                午高峰 = System.Math.Round(午高峰 + 0.1, 1);
             }
             if (selfName == "减")
             {
-                午高峰 -= 0.1f;
+                午高峰 = System.Math.Round(午高峰 - 0.1, 1);
             }
             if (午高峰 < 0)
             {
@@ -153,11 +153,11 @@ public class 竞价推广Panel : MonoBehaviour
             晚高峰 = float.Parse(text晚高峰.text);
             if (selfName == "加")
             {
-                晚高峰 += 0.1f;
+                晚高峰 = System.Math.Round(晚高峰 + 0.1, 1);
             }
             if (selfName == "减")
             {
-                晚高峰 -= 0.1f;
+                晚高峰 = System.Math.Round(晚高峰 - 0.1, 1);
             }
             if (晚高峰 < 0)
             {
@@ -174,11 +174,11 @@ public class 竞价推广Panel : MonoBehaviour
             夜高峰 = float.Parse(text夜高峰.text);
             if (selfName == "加")
             {
-                夜高峰 += 0.1f;
+                夜高峰 = System.Math.Round(夜高峰 + 0.1, 1);
             }
             if (selfName == "减")
             {
-                夜高峰 -= 0.1f;
+                夜高峰 = System.Math.Round(夜高峰 - 0.1, 1);
             }
             if (夜高峰 < 0)
             {

@@ -44,6 +44,8 @@ public class JobTests : Game
     {
         Do($"click {控制}/Goods", $"click {Goods}/大分类/方便速食");
         Assert.Equal(7, GoodsPanel().listGoodsItem_小分类.Count(i => i.activeSelf));
+        Assert.True(Obj(Goods + "/小分类/方便面").GetComponent<Toggle>().isOn);
+        Assert.Equal(Data.list所有商品数据.Count(g => g.分类 == "方便面"), GoodsPanel().listGoodsItem.Count(i => i.activeSelf));
         Do($"click {Goods}/小分类/泡面搭挡");
         string item = Goods + "/商品/Layout/双汇王中王27g";
         Assert.Equal(("进价0.8", "库存:0", "建议售价:1.5"), (Text(item + "/进价"), Text(item + "/库存"), Text(item + "/建议售价")));
@@ -183,9 +185,9 @@ public class JobTests : Game
         进货("水乳饮品", "矿泉水", "怡宝矿泉水", 10);
         上架镁团("怡宝矿泉水");
         Do($"click {镁团商品}/列表/Layout/怡宝矿泉水/售价/加", $"click {镁团}/营销", $"click {镁团}/营销/营销Panel/满多少/加",
-            $"click {镁团}/推广", $"click {镁团}/推广/推广Panel/夜高峰/加", "type Canvas/超市名 小店", $"click {控制}/Begin", "wait 1.1");
+            $"click {镁团}/推广", $"click {镁团}/推广/推广Panel/夜高峰/加", "type Canvas/超市名 小\"店\\", $"click {控制}/Begin", "wait 1.1");
         Restart();
-        Assert.Equal(("990", "小店", "31"), (Text(资金Path), GM.input超市名.text, GM.text满多少.text));
+        Assert.Equal(("990", "小\"店\\", "31"), (Text(资金Path), GM.input超市名.text, GM.text满多少.text));
         Assert.Equal("0.1", GM.text竞价_夜高峰.text);
         Assert.Equal(10, 商品("怡宝矿泉水").库存);
         Assert.Equal((10, 2.1), (镁团Goods("怡宝矿泉水").库存, 镁团Goods("怡宝矿泉水").售价));
@@ -291,7 +293,9 @@ public class JobTests : Game
     {
         上架超市("水乳饮品", "怡宝矿泉水", "康师傅矿泉水", "冰露矿泉水");
         Do($"click {控制}/锇了么", $"click {锇了么}/商家券/加", $"click {锇了么}/立减配送/加");
-        for (int i = 0; i < 11; i++) Do($"click {锇了么}/竞价推广/平常价/加");
+        for (int i = 0; i < 3; i++) Do($"click {锇了么}/竞价推广/平常价/加");
+        Assert.Equal("0.3", Text(锇了么 + "/竞价推广/平常价/值"));
+        for (int i = 0; i < 8; i++) Do($"click {锇了么}/竞价推广/平常价/加");
         Assert.Equal(("12", "7"), (Text(锇了么 + "/预估进店率"), Text(锇了么 + "/预估下单率")));
         Do($"click {控制}/Begin");
         Fast();
@@ -312,10 +316,12 @@ public class JobTests : Game
     public void 按键_W再导入商品目录_B时间50倍()
     {
         int count = Data.list所有商品数据.Count;
+        进货("水乳饮品", "矿泉水", "怡宝矿泉水", 10);
         Do("key W");
         Assert.Equal(count, Data.list所有商品数据.Count);
+        Assert.Equal(10, 商品("怡宝矿泉水").库存);
         进货("水乳饮品", "矿泉水", "怡宝矿泉水", 10);
-        Assert.Equal((990, 10), (资金, 商品("怡宝矿泉水").库存));
+        Assert.Equal((980, 20), (资金, 商品("怡宝矿泉水").库存));
         Do("key B");
         Assert.Equal(50, Time.timeScale);
     }

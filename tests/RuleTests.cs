@@ -42,7 +42,7 @@ public class RuleTests : Game
         Restart();
         Do($"click {控制}/镁团", $"click {镁团商品}/列表/Layout/镁团商品(Clone)#5/上架");
         Assert.True(Obj(镁团商品 + "/镁团商品选择Panel").activeSelf);
-        Assert.All(Enumerable.Range(0, 163).Select(Obj(镁团商品 + "/镁团商品选择Panel/Layout").transform.GetChild), t => Assert.False(t.gameObject.activeSelf));
+        Assert.All(Enumerable.Range(0, 162).Select(Obj(镁团商品 + "/镁团商品选择Panel/Layout").transform.GetChild), t => Assert.False(t.gameObject.activeSelf));
 
         string 第一个 = 镁团商品 + "/列表/Layout/镁团商品(Clone)#1";
         Do($"click {第一个}/售价/减", $"click {第一个}/售价/减", $"click {第一个}/售价/减");
@@ -93,7 +93,7 @@ public class RuleTests : Game
         string 营销 = 镁团 + "/营销/营销Panel";
         Do($"click {控制}/镁团", $"click {镁团}/营销");
         for (int i = 0; i < 27; i++) Do($"click {营销}/满多少/减");
-        Assert.Equal("3", Text(营销 + "/满多少/值"));
+        Assert.Equal(("3", "3"), (Text(营销 + "/满多少/值"), Text(营销 + "/减多少/值")));
         Do($"click {营销}/减多少/加");
         Assert.Equal("3", Text(营销 + "/减多少/值"));
         for (int i = 0; i < 5; i++) Do($"click {营销}/满多少/减");

@@ -111,8 +111,15 @@ public class DataManager : MonoBehaviour
     {
         if (Input.GetKeyDown(KeyCode.W))
         {
+            List<DataGoods> list旧商品数据 = new List<DataGoods>(list所有商品数据);
             list所有商品数据.Clear();
             导入数据();
+            //已有的商品保留原来的数据（库存），只补上新商品
+            for (int i = 0; i < list所有商品数据.Count; i++)
+            {
+                DataGoods 旧商品 = list旧商品数据.Find(goods => goods.Goods == list所有商品数据[i].Goods);
+                if (旧商品 != null) list所有商品数据[i] = 旧商品;
+            }
         }
     }
 
@@ -695,7 +702,6 @@ public class DataManager : MonoBehaviour
         DataGoods 黄鹤楼硬 = new DataGoods("黄鹤楼软", 16.4, 0, 19, "三档");
         DataGoods 天子金 = new DataGoods("天子金", 16.8, 0, 20, "三档");
         DataGoods 黄山细 = new DataGoods("黄山细", 17.5, 0, 20, "三档");
-        DataGoods 中南海白 = new DataGoods("中南海白", 8.8, 0, 10, "三档");
         DataGoods 创客细 = new DataGoods("创客细", 17.5, 0, 20, "三档");
         DataGoods 利群薄荷 = new DataGoods("利群薄荷", 18.6, 0, 21, "三档");
         DataGoods 苏烟红 = new DataGoods("苏烟红", 18.9, 0, 22, "三档");
@@ -715,7 +721,6 @@ public class DataManager : MonoBehaviour
         list所有商品数据.Add(黄鹤楼硬);
         list所有商品数据.Add(天子金);
         list所有商品数据.Add(黄山细);
-        list所有商品数据.Add(中南海白);
         list所有商品数据.Add(创客细);
         list所有商品数据.Add(利群薄荷);
         list所有商品数据.Add(苏烟红);

@@ -125,7 +125,7 @@ public class GameManager : MonoBehaviour
             {
                 配送倒计时 = 0f;
                 是否开始配送 = false;
-                float money = float.Parse(text资金.text);
+                double money = double.Parse(text资金.text);
                 text资金.text = (money + 本次镁团配送总利润) + ""; //本次镁团配送总利润
                 本次镁团配送总利润 = 0;
                 镁团订单_controller.镁团订单已完成显示();
@@ -227,7 +227,7 @@ public class GameManager : MonoBehaviour
                     {
                         int temp进店人数_当前 = 进店人数_总;
                         进店人数_总++;
-                        进店人数_当前 = 进店人数_总 - temp进店人数_当前;
+                        进店人数_当前 += 进店人数_总 - temp进店人数_当前;
                     }
                 }
             }
@@ -514,7 +514,7 @@ public class GameManager : MonoBehaviour
             for (int i = 0; i < jsonData.Count; i++)
             {
                 //JsonData转Json字符串->Json字符串转C#对象
-                Data基础信息 data = JsonMapper.ToObject<Data基础信息>(Regex.Unescape(jsonData[i].ToJson()));
+                Data基础信息 data = JsonMapper.ToObject<Data基础信息>(jsonData[i].ToJson());
                 list基础信息.Add(data);
             }
 
@@ -562,8 +562,7 @@ public class GameManager : MonoBehaviour
             list基础信息.Clear();
             list基础信息.Add(me基础信息);
 
-            string strTest = JsonMapper.ToJson(list基础信息);//json文本
-            strTest = Regex.Unescape(strTest);//value里面有中文的时候，不加这个函数的话，会变成value值是中文字符的ascll码
+            string strTest = JsonMapper.ToJson(list基础信息);//json文本（超市名可能带引号、反斜杠，不能再Unescape）
             StreamWriter sw = File.CreateText(Application.persistentDataPath + "基础信息.txt");//文件写入路径的创建
             sw.Write(strTest);
             sw.Close();

@@ -100,7 +100,7 @@ public class 镁团GoodsController : MonoBehaviour
         {
             if (currentName == DataManager._Instance.list镁团商品数据[i].Goods)
             {
-                DataManager._Instance.list镁团商品数据[i].售价 = currentValue;
+                DataManager._Instance.list镁团商品数据[i].售价 = System.Math.Round(currentValue, 1);
             }
         }
     }

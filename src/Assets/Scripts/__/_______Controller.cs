@@ -30,6 +30,7 @@ public class 镁团满减活动_Controller : MonoBehaviour
             if (selfName == "加") 满多少 ++;
             if (selfName == "减") 满多少 --;
             if (满多少 < 0) 满多少 = 0;
+            if (减多少 > 满多少) text减多少.text = 满多少 + "";
             text满多少.text = 满多少 + "";
         }
         if (parentName == "减多少")

@@ -274,6 +274,11 @@ public class 升级Panel : MonoBehaviour
             仓库 = 100;
             button仓库.gameObject.SetActive(false);
         }
+        if (营销 >= 100)
+        {
+            营销 = 100;
+            button营销.gameObject.SetActive(false);
+        }
         if (补货 >= 100)
         {
             补货 = 100;

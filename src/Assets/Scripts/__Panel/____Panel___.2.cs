@@ -83,7 +83,7 @@ public class 竞价推广Panel_饿么 : MonoBehaviour
                 float tempPrice = UnityEngine.Random.Range(0.5f, 1f);
                 text商圈出价.text = Math.Round(tempPrice, 1) + "";
 
-                if (平常价 >= tempPrice)
+                if (平常价 >= Math.Round(tempPrice, 1))
                 {
                     饿么Manager.单例.预估曝光率 = 2;
                 }
@@ -100,7 +100,7 @@ public class 竞价推广Panel_饿么 : MonoBehaviour
                 float tempPrice = UnityEngine.Random.Range(2f, 3f);
                 text商圈出价.text = Math.Round(tempPrice, 1) + "";
 
-                if (午高峰 >= tempPrice)
+                if (午高峰 >= Math.Round(tempPrice, 1))
                 {
                     饿么Manager.单例.预估曝光率 = 4;
                 }
@@ -117,7 +117,7 @@ public class 竞价推广Panel_饿么 : MonoBehaviour
                 float tempPrice = UnityEngine.Random.Range(2f, 3f);
                 text商圈出价.text = Math.Round(tempPrice, 1) + "";
 
-                if (晚高峰 >= tempPrice)
+                if (晚高峰 >= Math.Round(tempPrice, 1))
                 {
                     饿么Manager.单例.预估曝光率 = 4;
                 }
@@ -133,7 +133,7 @@ public class 竞价推广Panel_饿么 : MonoBehaviour
                 float tempPrice = UnityEngine.Random.Range(2f, 3f);
                 text商圈出价.text = Math.Round(tempPrice, 1) + "";
 
-                if (夜高峰 >= tempPrice)
+                if (夜高峰 >= Math.Round(tempPrice, 1))
                 {
                     饿么Manager.单例.预估曝光率 = 4;
                 }
@@ -154,12 +154,12 @@ public class 竞价推广Panel_饿么 : MonoBehaviour
             平常价 = float.Parse(text平常价.text);
             if (selfName == "加")
             {
-                平常价 = 平常价 + 0.1f;
+                平常价 = Math.Round(平常价 + 0.1, 1);
             }
 
             if (selfName == "减")
             {
-                平常价 = 平常价 - 0.1f;
+                平常价 = Math.Round(平常价 - 0.1, 1);
             }
 
             //额度
@@ -181,12 +181,12 @@ public class 竞价推广Panel_饿么 : MonoBehaviour
             午高峰 = float.Parse(text午高峰.text);
             if (selfName == "加")
             {
-                午高峰 = 午高峰 + 0.1f;
+                午高峰 = Math.Round(午高峰 + 0.1, 1);
             }
 
             if (selfName == "减")
             {
-                午高峰 = 午高峰 - 0.1f;
+                午高峰 = Math.Round(午高峰 - 0.1, 1);
             }
 
             //额度
@@ -207,12 +207,12 @@ public class 竞价推广Panel_饿么 : MonoBehaviour
             晚高峰 = float.Parse(text晚高峰.text);
             if (selfName == "加")
             {
-                晚高峰 = 晚高峰 + 0.1f;
+                晚高峰 = Math.Round(晚高峰 + 0.1, 1);
             }
 
             if (selfName == "减")
             {
-                晚高峰 = 晚高峰 - 0.1f;
+                晚高峰 = Math.Round(晚高峰 - 0.1, 1);
             }
 
             //额度
@@ -233,12 +233,12 @@ public class 竞价推广Panel_饿么 : MonoBehaviour
             夜高峰 = float.Parse(text夜高峰.text);
             if (selfName == "加")
             {
-                夜高峰 = 夜高峰 + 0.1f;
+                夜高峰 = Math.Round(夜高峰 + 0.1, 1);
             }
 
             if (selfName == "减")
             {
-                夜高峰 = 夜高峰 - 0.1f;
+                夜高峰 = Math.Round(夜高峰 - 0.1, 1);
             }
 
             //额度

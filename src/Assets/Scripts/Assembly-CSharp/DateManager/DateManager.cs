@@ -146,7 +146,7 @@ public class DateManager : MonoBehaviour
             }
             for (int i = 0; i < j.Count; i++)
             {
-                Data日期 crTemp = JsonMapper.ToObject<Data日期>(Regex.Unescape(j[i].ToJson()));
+                Data日期 crTemp = JsonMapper.ToObject<Data日期>(j[i].ToJson());
                 list日期.Add(crTemp);
             }
 
@@ -177,7 +177,7 @@ public class DateManager : MonoBehaviour
         
         list日期.Clear();
         list日期.Add(crTemp);
-        string str = Regex.Unescape(JsonMapper.ToJson(list日期));
+        string str = JsonMapper.ToJson(list日期);
         string str2 = GameManager.Instance.加密(str, GameManager.Instance.密码);
         PlayerPrefs.SetString("加密", "已加密");
         PlayerPrefs.Save();

@@ -98,6 +98,9 @@ public class GoodsPanel_Controller : MonoBehaviour
                 }
             }
 
+            //重新选中第一个小分类，显示它的商品
+            listGoodsItem_小分类[0].GetComponent<Toggle>().isOn = false;
+            listGoodsItem_小分类[0].GetComponent<Toggle>().isOn = true;
             AudioManager._Instance.audio按键音.Play();
         }
     }
@@ -139,9 +142,9 @@ public class GoodsPanel_Controller : MonoBehaviour
                 listGoodsItem[x].transform.Find("建议售价").GetComponent<Text>().text =
                     "建议售价:" + list所有商品数据分类存储[x].建议售价;
             }
-        }
 
-        AudioManager._Instance.audio按键音.Play();
+            AudioManager._Instance.audio按键音.Play();
+        }
     }
 
     //进货按键

@@ -32,7 +32,7 @@ public class Goods进货_Controller : MonoBehaviour
     private void Update()
     {
         当前资金 = double.Parse(text资金.text);
-        if (当前资金 > 需资金)
+        if (当前资金 >= 需资金)
         {
             确认.gameObject.SetActive(true);
         }
