@@ -107,7 +107,7 @@ public class 镁团Manager : MonoBehaviour
                 进店人数++;
                 text进店人数.text = "" + 进店人数;
 
-                进店率 = (double)进店人数 / (double)曝光人数 * 100;
+                进店率 = (double)进店人数 / 曝光人数 * 100;
                 text进店率.text = "" + System.Math.Round(进店率, 1);
 
                 下单逻辑();
@@ -129,7 +129,7 @@ public class 镁团Manager : MonoBehaviour
             下单人数++;
             text下单人数.text = "" + 下单人数;
 
-            下单率 = (double)下单人数 / (double)进店人数 * 100;
+            下单率 = (double)下单人数 / 进店人数 * 100;
             text下单率.text = "" + System.Math.Round(下单率, 1);
 
             生成订单();
@@ -141,13 +141,13 @@ public class 镁团Manager : MonoBehaviour
     private void 生成订单()
     {
         超市规模 = int.Parse(text规模.text);
-        int index = Random.Range(5, 超市规模 + 1);
+        int 商品数 = Random.Range(5, 超市规模 + 1);
         //总收入
         double totalSale = 0;
         //总成本
         double totalPurchase = 0;
         //配送费
-        int startDistribution = 5;
+        int 配送费 = 5;
         //商家券
         商家券 = int.Parse(text商家券.text);
         //立减配送
@@ -155,7 +155,7 @@ public class 镁团Manager : MonoBehaviour
         //总利润
         double totalProfit = 0;
         List<Data订单商品> list订单商品 = new List<Data订单商品>();
-        for (int i = 0; i < index; i++)
+        for (int i = 0; i < 商品数; i++)
         {
             if (DataManager._Instance.list超市商品.Count > 0)
             {
@@ -169,10 +169,10 @@ public class 镁团Manager : MonoBehaviour
 
                 totalSale += 售价;
                 totalPurchase += 进价;
-                totalProfit = totalSale + startDistribution - totalPurchase - 竞价推广 - 商家券 - 立减配送;
+                totalProfit = totalSale + 配送费 - totalPurchase - 竞价推广 - 商家券 - 立减配送;
             }
         }
-        Data新订单 data = new Data新订单(list订单商品, totalSale, totalPurchase, startDistribution, totalProfit, 竞价推广, 商家券, 立减配送, 60, false);
+        Data新订单 data = new Data新订单(list订单商品, totalSale, totalPurchase, 配送费, totalProfit, 竞价推广, 商家券, 立减配送, 60, false);
         list镁团新订单.Add(data);
     }
     IEnumerator 镁团外卖显示订单逻辑()
@@ -208,7 +208,7 @@ public class 镁团Manager : MonoBehaviour
                         temp新订单.transform.Find("确认Button").GetComponent<Button>().
                             onClick.AddListener(() => { OnButton确认(temp新订单); });
 
-                        Transform parent = temp新订单.transform.Find("商品Panel").Find("ScrollRect").Find("Layout").transform;
+                        Transform parent = temp新订单.transform.Find("商品Panel").Find("ScrollRect").Find("Layout");
                         for (int j = 0; j < list镁团新订单[i].List.Count; j++)
                         {
                             GameObject temp订单商品 = Instantiate(item订单商品, parent);

@@ -207,8 +207,8 @@ public class GameManager : MonoBehaviour
             }
 
             //==============进店率=========
-            float test_授权定价比例 = (float)DataManager._Instance.list镁团商品数据.Count / (float)DataManager._Instance.list所有商品数据.Count * 15;//=====选登上架货品数占比，占比越高，授权定价比例越高
-            进店率_预估 = test_授权定价比例 + 满减授权定价比例;
+            float 上架授权定价比例 = (float)DataManager._Instance.list镁团商品数据.Count / DataManager._Instance.list所有商品数据.Count * 15;//=====选登上架货品数占比，占比越高，授权定价比例越高
+            进店率_预估 = 上架授权定价比例 + 满减授权定价比例;
 
             if (进店率_预估 >= 100)
             {
@@ -225,9 +225,8 @@ public class GameManager : MonoBehaviour
                 {
                     if (Random.Range(0, 100) < (int)进店率_预估)
                     {
-                        int temp进店人数_当前 = 进店人数_总;
                         进店人数_总++;
-                        进店人数_当前 += 进店人数_总 - temp进店人数_当前;
+                        进店人数_当前++;
                     }
                 }
             }
@@ -250,11 +249,11 @@ public class GameManager : MonoBehaviour
             }
 
             //==============预估下单率=========
-            float test_授权定价比例 = (float)DataManager._Instance.list镁团商品数据.Count / (float)DataManager._Instance.list所有商品数据.Count * 15;//选登上架货品数占比，占比越高，授权定价比例越高
+            float 上架授权定价比例 = (float)DataManager._Instance.list镁团商品数据.Count / DataManager._Instance.list所有商品数据.Count * 15;//选登上架货品数占比，占比越高，授权定价比例越高
             float 最高免配费比例 = 5;//当前最高免配费比例
             float 基础配送费 = float.Parse(text基础配送费.text);//基础配送费
             float 基础配送费影响比例 = ((最高免配费比例 - 基础配送费) / 最高免配费比例) * 10;
-            下单率_预估 = test_授权定价比例 + 基础配送费影响比例 + 满减授权定价比例;
+            下单率_预估 = 上架授权定价比例 + 基础配送费影响比例 + 满减授权定价比例;
 
             if (下单率_预估 >= 100)
             {
@@ -443,11 +442,11 @@ public class GameManager : MonoBehaviour
         double 夜高峰 = float.Parse(text竞价_夜高峰.text);
         string text_高峰 = text高峰.text;
 
-        double 当前配送时间 = 0;
-        if (text_高峰 == "正常") { 当前配送时间 = 平常价; }
-        if (text_高峰 == "午高峰") { 当前配送时间 = 午高峰; }
-        if (text_高峰 == "晚高峰") { 当前配送时间 = 晚高峰; }
-        if (text_高峰 == "夜高峰") { 当前配送时间 = 夜高峰; }
+        double 当前出价 = 0;
+        if (text_高峰 == "正常") { 当前出价 = 平常价; }
+        if (text_高峰 == "午高峰") { 当前出价 = 午高峰; }
+        if (text_高峰 == "晚高峰") { 当前出价 = 晚高峰; }
+        if (text_高峰 == "夜高峰") { 当前出价 = 夜高峰; }
 
 
         for (int i = 0; i < list烟草购物车.Count; i++)
@@ -469,11 +468,11 @@ public class GameManager : MonoBehaviour
 
         if (常规总金额 >= 满多少)
         {
-            实付金额 = 烟草总金额 + 常规总金额 + 基础配送费 - (总进价 + 打包费 + 当前配送时间 + 减多少);
+            实付金额 = 烟草总金额 + 常规总金额 + 基础配送费 - (总进价 + 打包费 + 当前出价 + 减多少);
         }
         else
         {
-            实付金额 = 烟草总金额 + 常规总金额 + 基础配送费 - (总进价 + 打包费 + 当前配送时间);
+            实付金额 = 烟草总金额 + 常规总金额 + 基础配送费 - (总进价 + 打包费 + 当前出价);
         }
 
         Data外卖订单 tempData = new Data外卖订单(姓氏, 客户标签, 距离, list购物车总, 购物车订单总金额, 总进价, 打包费, 实付金额, false, 基础配送费); //实付金额-成本=本单利润，统计后期直接累加

@@ -41,8 +41,8 @@ public class 饿么Manager : MonoBehaviour
     int 下单人数;
     //下单率
     double 下单率;
-    //镁团利润
-    double 镁团利润;
+    //饿么利润
+    double 饿么利润;
 
     public Text text规模;
     int 超市规模;
@@ -77,7 +77,7 @@ public class 饿么Manager : MonoBehaviour
     {
         StartCoroutine(统计逻辑());
         StartCoroutine(panel竞价推广.竞价推广商圈出价());
-        StartCoroutine(镁团外卖显示订单逻辑());
+        StartCoroutine(饿么外卖显示订单逻辑());
         饿么活动读取();
     }
 
@@ -108,7 +108,7 @@ public class 饿么Manager : MonoBehaviour
             {
                 进店人数++;
                 text进店人数.text = 进店人数 + "";
-                进店率 = (double)进店人数 / (double)曝光人数 * 100;
+                进店率 = (double)进店人数 / 曝光人数 * 100;
                 text进店率.text = Math.Round(进店率, 1) + "";
 
                 下单逻辑();
@@ -124,7 +124,7 @@ public class 饿么Manager : MonoBehaviour
         {
             下单人数++;
             text下单人数.text = 下单人数 + "";
-            下单率 = (double)下单人数 / (double)进店人数 * 100;
+            下单率 = (double)下单人数 / 进店人数 * 100;
             text下单率.text = Math.Round(下单率, 1) + "";
             生成订单();
         }
@@ -134,7 +134,7 @@ public class 饿么Manager : MonoBehaviour
     void 生成订单()
     {
         超市规模 = int.Parse(text规模.text);
-        int tempNum = UnityEngine.Random.Range(5, 超市规模 + 1);
+        int 商品数 = UnityEngine.Random.Range(5, 超市规模 + 1);
         double 总收入 = 0;
         double 总成本 = 0;
         int 配送费 = 5;
@@ -143,7 +143,7 @@ public class 饿么Manager : MonoBehaviour
         double 总利润 = 0;
 
         List<Data订单商品> templist = new List<Data订单商品>();
-        for (int i = 0; i < tempNum; i++)
+        for (int i = 0; i < 商品数; i++)
         {
             //从商品表随机拿1件出来
             if (DataManager._Instance.list超市商品.Count <= 0) continue;
@@ -164,7 +164,7 @@ public class 饿么Manager : MonoBehaviour
         list饿么新订单.Add(tempOrder);
     }
 
-    IEnumerator 镁团外卖显示订单逻辑()
+    IEnumerator 饿么外卖显示订单逻辑()
     {
         while (true)
         {
@@ -191,7 +191,7 @@ public class 饿么Manager : MonoBehaviour
                             OnButton确认(temp新订单);
                         });
 
-                        Transform transform商品Layout = temp新订单.transform.Find("商品Panel").Find("ScrollRect").Find("Layout").transform;
+                        Transform transform商品Layout = temp新订单.transform.Find("商品Panel").Find("ScrollRect").Find("Layout");
 
                         for (int j = 0; j < list饿么新订单[i].List.Count; j++)
                         {
@@ -226,8 +226,8 @@ public class 饿么Manager : MonoBehaviour
                 总资金 = 总资金 + Math.Round(tempPrice, 1);
                 text总资金.text = Math.Round(总资金, 2) + "";
 
-                镁团利润 = 镁团利润 + tempPrice;
-                text镁团利润.text = 镁团利润 + "";
+                饿么利润 = 饿么利润 + tempPrice;
+                text镁团利润.text = 饿么利润 + "";
 
                 Destroy(temp新订单);
                 AudioManager._Instance.背景音乐();
@@ -244,8 +244,8 @@ public class 饿么Manager : MonoBehaviour
         总资金 = 总资金 + Math.Round(tempPrice, 1);
         text总资金.text = Math.Round(总资金, 2) + "";
 
-        镁团利润 = 镁团利润 + tempPrice;
-        text镁团利润.text = 镁团利润 + "";
+        饿么利润 = 饿么利润 + tempPrice;
+        text镁团利润.text = 饿么利润 + "";
         Destroy(temp新订单);
         AudioManager._Instance.背景音乐();
     }

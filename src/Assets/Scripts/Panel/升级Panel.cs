@@ -293,11 +293,11 @@ public class 升级Panel : MonoBehaviour
     {
         if (File.Exists(Application.persistentDataPath + "/超市等级.txt"))
         {
-            JsonData tempJD2 = JsonMapper.ToObject(File.ReadAllText(Application.persistentDataPath + "/超市等级.txt"));
+            JsonData jsonData = JsonMapper.ToObject(File.ReadAllText(Application.persistentDataPath + "/超市等级.txt"));
 
-            for (int i = 0; i < tempJD2.Count; i++)
+            for (int i = 0; i < jsonData.Count; i++)
             {
-                Data超市等级 data = JsonMapper.ToObject<Data超市等级>(Regex.Unescape(tempJD2[i].ToJson()));
+                Data超市等级 data = JsonMapper.ToObject<Data超市等级>(Regex.Unescape(jsonData[i].ToJson()));
                 list超市等级.Add(data);
             }
 

@@ -120,8 +120,7 @@ public class 商品界面Panel : MonoBehaviour
                 string 商品 = DataManager._Instance.list所有商品[i].商品;
                 string 进价 = DataManager._Instance.list所有商品[i].进价;
                 string 售价 = DataManager._Instance.list所有商品[i].售价;
-                Data超市商品 temp2 = new Data超市商品(商品, 进价, 售价, 0, 0, 0);
-                DataManager._Instance.list超市商品.Add(temp2);
+                DataManager._Instance.list超市商品.Add(new Data超市商品(商品, 进价, 售价, 0, 0, 0));
                 panel超市.上架商品回调();
             }
         }

@@ -80,7 +80,7 @@ public class 超市Manager : MonoBehaviour
                 int 销量 = int.Parse(panel超市.list超市商品Item[j].transform.Find("销量").GetComponent<Text>().text);
                 double 售价 = double.Parse(panel超市.list超市商品Item[j].transform.Find("售价").GetComponent<Text>().text);
                 double 利润 = double.Parse(panel超市.list超市商品Item[j].transform.Find("利润").GetComponent<Text>().text);
-                double 利润2 = 利润;
+                double 累计利润 = 利润;
                 if(库存 >= 2)
                 {
                     int 购买数 = 顾客购买商品数;
@@ -91,7 +91,7 @@ public class 超市Manager : MonoBehaviour
                     库存 -= 购买数;
                     销量 += 购买数; 
                     利润 = (售价 - 进价) * 购买数; 
-                    利润2 += 利润;
+                    累计利润 += 利润;
                     总销量 += 购买数;
                     总流水 += 售价 * 购买数;
                     总利润_统计 += 利润;
@@ -99,10 +99,10 @@ public class 超市Manager : MonoBehaviour
                     text资金.text = "" + System.Math.Round(资金,2);
                     panel超市.list超市商品Item[j].transform.Find("库存").GetComponent<Text>().text = "" + 库存;
                     panel超市.list超市商品Item[j].transform.Find("销量").GetComponent<Text>().text = "" + 销量;
-                    panel超市.list超市商品Item[j].transform.Find("利润").GetComponent<Text>().text = "" + System.Math.Round(利润2,2);
+                    panel超市.list超市商品Item[j].transform.Find("利润").GetComponent<Text>().text = "" + System.Math.Round(累计利润,2);
                     DataManager._Instance.list超市商品[j].库存 = 库存;
                     DataManager._Instance.list超市商品[j].销量 = 销量;
-                    DataManager._Instance.list超市商品[j].利润 = 利润2;
+                    DataManager._Instance.list超市商品[j].利润 = 累计利润;
                     return;
                 }
             }
